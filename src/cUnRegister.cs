@@ -9,19 +9,20 @@ namespace UnRegisterSAP2000 {
 		/// </summary>
 		internal static bool UnregisterCOM(string assemblyName) {
 			try {
-				System.Diagnostics.Process process = new System.Diagnostics.Process();
+				using (System.Diagnostics.Process process = new System.Diagnostics.Process()) {
 				
-				process.StartInfo.FileName = "regsvr32.exe";
-				process.StartInfo.Arguments = "-u -s \"" + assemblyName + "\"";
-				process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+					process.StartInfo.FileName = "regsvr32.exe";
+					process.StartInfo.Arguments = "-u -s \"" + assemblyName + "\"";
+					process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 				
-				if ((process.Start() == false)) {
-					throw new System.ApplicationException("Could not unregister " + assemblyName);
+					if ((process.Start() == false)) {
+						throw new System.ApplicationException("Could not unregister " + assemblyName);
+					}
+				
+					process.WaitForExit();
+				
+					return true;
 				}
-				
-				process.WaitForExit();
-				
-				return true;
 			}
 			catch (Exception ex) {
 				Console.WriteLine("Error: " + ex.Message);
@@ -71,28 +72,29 @@ namespace UnRegisterSAP2000 {
 			
 			//Unregister .NET object
 			try {
-				System.Diagnostics.Process process = new System.Diagnostics.Process();
+				using (System.Diagnostics.Process process = new System.Diagnostics.Process()) {
 				
-				process.StartInfo.FileName = path;
-				process.StartInfo.Arguments = "\"" + assemblyName + "\"" + command;
-				process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+					process.StartInfo.FileName = path;
+					process.StartInfo.Arguments = "\"" + assemblyName + "\"" + command;
+					process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 				
-				if ((process.Start() == false)) {
-					throw new System.ApplicationException("Could not unregister " + assemblyName);
+					if ((process.Start() == false)) {
+						throw new System.ApplicationException("Could not unregister " + assemblyName);
+					}
+				
+					process.WaitForExit();
+				
+					//Delete Type Library
+					if (isAlternateBit == false)
+					{
+						// Example: "SAP2000v18.dll" gives "SAP2000v18.tlb", resolved against the
+						// current directory.
+						var tlb = System.IO.Path.ChangeExtension(assemblyName, "tlb");
+						System.IO.File.Delete(tlb);
+					}
+				
+					return true;
 				}
-				
-				process.WaitForExit();
-				
-				//Delete Type Library
-				if (isAlternateBit == false)
-				{
-					// Example: "SAP2000v18.dll" gives "SAP2000v18.tlb", resolved against the
-					// current directory.
-					var tlb = System.IO.Path.ChangeExtension(assemblyName, "tlb");
-					System.IO.File.Delete(tlb);
-				}
-				
-				return true;
 			}
 			catch (Exception ex) {
 				Console.WriteLine("Error: " + ex.Message);

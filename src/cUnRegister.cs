@@ -15,7 +15,7 @@ namespace UnRegisterSAP2000 {
 					process.StartInfo.Arguments = "-u -s \"" + assemblyName + "\"";
 					process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 				
-					if ((process.Start() == false)) {
+					if (process.Start() == false) {
 						throw new System.ApplicationException("Could not unregister " + assemblyName);
 					}
 				
@@ -78,7 +78,7 @@ namespace UnRegisterSAP2000 {
 					process.StartInfo.Arguments = "\"" + assemblyName + "\"" + command;
 					process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 				
-					if ((process.Start() == false)) {
+					if (process.Start() == false) {
 						throw new System.ApplicationException("Could not unregister " + assemblyName);
 					}
 				
